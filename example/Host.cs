@@ -61,7 +61,11 @@ public class Host
         Fill(menu);
         menu.camera2.position = new Vector3(17.25929f, 19.0141f, -22.03246f);
         menu.camera2.eulerAngles = new Vector3(31.91729f, 340.4809f, 2.314472f);
-        Fill(menu.camera2.gameObject.AddComponent<CameraMain2>());
+        CameraMain2 camera = menu.camera2.gameObject.AddComponent<CameraMain2>();
+        camera.menu = menu.transform;
+        Fill(camera);
+        camera.garage.position = new Vector3(2.5f, 3.2f, -7.5f);
+        camera.garage.eulerAngles = new Vector3(12, 0, 0);
         Fill(menu.IapTransform.gameObject.AddComponent<IAP>());
         new GameObject("carTUNE") { tag = "carTUNE" }.AddComponent<TunecarDing>();
     }
@@ -97,11 +101,12 @@ public class Host
 
     /// <summary>
     /// Assigns a behaviour's references as a scene would: each Transform field its own object with
-    /// a renderer, each Texture field a blank texture, each GUIStyle field a style, named after the field.
+    /// a renderer, each Texture field a blank texture, each GUIStyle field a style, named after the
+    /// field. Fields already assigned stay.
     /// </summary>
     static void Fill(MonoBehaviour behaviour)
     {
-        foreach (FieldInfo field in behaviour.GetType().GetFields())
+        foreach (FieldInfo field in behaviour.GetType().GetFields().Where(f => f.GetValue(behaviour) == null))
         {
             if (field.FieldType == typeof(Transform))
             {

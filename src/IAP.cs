@@ -6,6 +6,39 @@ using UnityEngine;
 /// </summary>
 public class IAP : MonoBehaviour
 {
-    public bool show;
+    public bool show = true;
     public bool NOA;
+    public GUIStyle styleNoAds;
+
+    public void Start()
+    {
+        // Ads are bought off when "noAds" holds exactly 5, as GUIscript reads it.
+        if (PlayerPrefs.GetInt("noAds") == 5)
+        {
+            NOA = true;
+        }
+    }
+
+    public void OnGUI()
+    {
+        bool qg = true;
+        bool qn = false;
+
+        int iii = Screen.width;
+        int iii2 = Screen.height;
+
+        // The button sits top right, clear of the main menu's controls. Only a paid answer is kept,
+        // under "noAds", so ads stay off from the next load.
+        if (show == qg && NOA == qn)
+        {
+            if (GUI.Button(new Rect(iii - iii / 5, iii2 / 50, iii / 6, iii2 / 10), "Remove ads", styleNoAds))
+            {
+                if (AppStore.Buy("noads") == qg)
+                {
+                    PlayerPrefs.SetInt("noAds", 5);
+                    NOA = true;
+                }
+            }
+        }
+    }
 }

@@ -18,6 +18,7 @@ public class Scene
     {
         PlayerPrefs.saved.Clear();
         GPGSUnityPlugin.SignOut();
+        AppStore.answerPaid = false;
         Console.SetOut(output);
     }
 
