@@ -36,6 +36,7 @@ public class Host
             throw new ArgumentException("no scene " + name + "; the scenes are menu and levels");
         }
         scene = name;
+        Application.loadedLevelName = name;
         GameObject.loaded.Clear();
         MonoBehaviour.invoked.Clear();
         started.Clear();

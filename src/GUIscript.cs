@@ -1841,7 +1841,9 @@ public class GUIscript : MonoBehaviour
         {
             GUI.Box(new Rect(0, 0, iii, iii2), "Choose your level", styleEnough);
 
-            if (GUI.Button(new Rect(iii / 2 - iii / 8 - iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", styleWater))
+            // The level buttons lie under the extra-content prompt's No and Yes, and the first button
+            // drawn takes a click, so they are left out while the prompt is up.
+            if (ShowExtra == qn && GUI.Button(new Rect(iii / 2 - iii / 8 - iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", styleWater))
             {
                 loading = true;
                 // Scene names are built from the car index, so car 4 loads "water4". A scene must
@@ -1850,6 +1852,30 @@ public class GUIscript : MonoBehaviour
                 {
                     Application.LoadLevel("water" + car);
                 }
+            }
+
+            // The lava level is mirrored from the water button about the centre. Owned, it raises
+            // the extra-content prompt; else it opens the 10000 confirmation when the money is there.
+            if (ShowExtra == qn && GUI.Button(new Rect(iii / 2 - iii / 8 + iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", styleLava))
+            {
+                if (LavaLevelLock == qg)
+                {
+                    ShowExtra = true;
+                }
+                else if (money > 9999)
+                {
+                    sureLevelLava = true;
+                }
+                else
+                {
+                    notEnough = true;
+                }
+            }
+
+            if (LavaLevelLock == qn)
+            {
+                GUI.Box(new Rect(iii / 2 - iii / 8 + iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", lavaLock);
+                GUI.Box(new Rect(iii / 2 - iii / 8 + iii / 5, iii2 / 2 - iii2 / 6 + iii2 / 40, iii / 4, iii / 4), "10000", slotjeL);
             }
 
 
@@ -1982,6 +2008,16 @@ public class GUIscript : MonoBehaviour
                 ColSelect = false;
                 WheelSelect = false;
                 TuningSelect = true;
+            }
+
+            if (GUI.Button(new Rect(iii / 2 + iii / 15 + iii / 20, 0, iii / 7.5f, iii2 / 10), "Wheels", style3))
+            {
+                style3.normal.background = (Texture2D)selectTex;
+                style1.normal.background = (Texture2D)defaultTex;
+                style2.normal.background = (Texture2D)defaultTex;
+                ColSelect = false;
+                WheelSelect = true;
+                TuningSelect = false;
             }
 
 

@@ -38,6 +38,14 @@ public class Scene
         return Run(commands);
     }
 
+    /// <summary>
+    /// Loads the menu and goes through Play into the garage.
+    /// </summary>
+    public Scene Garage()
+    {
+        return Load("menu", "wait 0.5").Click("Play").Run("wait 0.1");
+    }
+
     public Scene Run(params string[] commands)
     {
         foreach (string command in commands)
@@ -56,11 +64,12 @@ public class Scene
     }
 
     /// <summary>
-    /// Clicks the middle of the last control drawn in the last frame with this text or style name.
+    /// Clicks the middle of the last control drawn in the last frame with this text or style name,
+    /// then lets one frame pass, as a person looks before the next click.
     /// </summary>
     public Scene Click(string label)
     {
         Rect r = GUI.drawn.Last(c => c.text == label || c.style?.name == label).rect;
-        return Run("click " + (r.x + r.width / 2) + " " + (r.y + r.height / 2));
+        return Run("click " + (r.x + r.width / 2) + " " + (r.y + r.height / 2), "wait " + Host.Step);
     }
 }
