@@ -20,6 +20,15 @@ public class HandOnTests
     }
 
     [Fact]
+    public void BackFromARaceOpensTheGarageAtOnce()
+    {
+        Scene s = new Scene().Load("menu", "set TunecarDing.play true", "wait 0.02");
+        Assert.True(s.Shows("Start"));
+        Assert.False(s.Shows("Remove ads") || s.Shows("Play"));
+        Assert.Equal(3.2f, s.Menu.camera2.position.y);
+    }
+
+    [Fact]
     public void RemoveAdsKeepsOnlyAPaidAnswer()
     {
         Scene s = new Scene().Load("menu", "wait 0.1").Click("Remove ads");
