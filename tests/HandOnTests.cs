@@ -43,5 +43,6 @@ public class HandOnTests
         int before = s.Printed.Length;
         s.Run("restart", "wait 0.1");
         Assert.DoesNotContain("showInterstitial", s.Printed.Substring(before));
+        Assert.False(s.Shows("Remove ads"));
     }
 }
