@@ -129,7 +129,7 @@ namespace UnityEngine
             {
                 value = leftValue + (point.Value.x - position.x) / position.width * (rightValue - leftValue);
             }
-            return Math.Clamp(value, Math.Min(leftValue, rightValue), Math.Max(leftValue, rightValue));
+            return Math.Clamp(value, leftValue, rightValue);
         }
 
         static Vector2? Take(Rect position)
@@ -413,9 +413,10 @@ namespace UnityEngine
                 double along = (c.x - o.x) * d.x + (c.y - o.y) * d.y + (c.z - o.z) * d.z;
                 double toCentre = (c.x - o.x) * (c.x - o.x) + (c.y - o.y) * (c.y - o.y) + (c.z - o.z) * (c.z - o.z);
                 double inside = collider.radius * collider.radius - (toCentre - along * along);
-                if (inside >= 0 && along - Math.Sqrt(inside) >= 0 && along - Math.Sqrt(inside) < nearest)
+                double distance = along - Math.Sqrt(Math.Max(inside, 0));
+                if (inside >= 0 && distance >= 0 && distance < nearest)
                 {
-                    nearest = along - Math.Sqrt(inside);
+                    nearest = distance;
                     hitInfo.collider = collider;
                 }
             }
