@@ -148,7 +148,7 @@ public class Host
         }
     }
 
-    public void Frame()
+    void Frame()
     {
         Input.touches = finger == null ? new Touch[0] : new[] { finger.Value };
         Time.deltaTime = Step * Time.timeScale;
