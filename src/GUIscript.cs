@@ -1436,7 +1436,7 @@ public class GUIscript : MonoBehaviour
 
         }
 
-        if (Input.GetKeyDown(KeyCode.Escape) && play == qn && start == qn && about == qn)
+        if (Input.GetKeyDown(KeyCode.Escape) && play == qn && start == qn && about == qn && settings == qn)
         {
 
 
@@ -1932,7 +1932,7 @@ public class GUIscript : MonoBehaviour
                 PlayerPrefs.SetInt("carN", PlayerPrefs.GetInt("carN") - 1);
             }
 
-            if (car < 3 && GUI.Button(new Rect(iii - iii2 / 6 - iii2 / 16, iii2 / 2 - iii2 / 16, iii2 / 6, iii2 / 6), "", styleArrow2))
+            if (car < 7 && GUI.Button(new Rect(iii - iii2 / 6 - iii2 / 16, iii2 / 2 - iii2 / 16, iii2 / 6, iii2 / 6), "", styleArrow2))
             {
                 car++;
                 PlayerPrefs.SetInt("carN", PlayerPrefs.GetInt("carN") + 1);

@@ -57,8 +57,13 @@ public class GarageTests
         Assert.Equal(3, PlayerPrefs.GetInt("carN"));
         Assert.Equal(2.082897f, s.Menu.car3.position.y);
         Assert.Equal(-200f, s.Menu.car2.position.y);
+        s.Click("styleArrow2").Click("styleArrow2").Click("styleArrow2").Click("styleArrow2");
+        Assert.Equal(7, PlayerPrefs.GetInt("carN"));
+        Assert.Equal(2.082897f, s.Menu.car7.position.y);
+        Assert.Equal(-200f, s.Menu.car6.position.y);
+        Assert.True(s.Shows("450000"));
         Assert.False(s.Shows("styleArrow2"));
-        s.Click("styleArrow1").Click("styleArrow1");
+        for (int i = 0; i < 6; i++) s.Click("styleArrow1");
         Assert.Equal(1, PlayerPrefs.GetInt("carN"));
         Assert.Equal(2.082897f, s.Menu.car1.position.y);
         Assert.Equal(-200f, s.Menu.car3.position.y);

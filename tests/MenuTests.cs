@@ -100,6 +100,7 @@ public class MenuTests
 
         s.Click("Settings").Run("click 128 130", "key Escape", "wait 0.02");
         Assert.False(s.Shows("Main Volume"));
+        Assert.False(s.Shows("Are you sure you want to quit?"));
         Assert.Equal(7, PlayerPrefs.GetInt("Volume"));
         Assert.Equal(0f, AudioListener.volume);
 
