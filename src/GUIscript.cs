@@ -1890,10 +1890,9 @@ public class GUIscript : MonoBehaviour
 
                 if (GUI.Button(new Rect(iii / x + iii / 4 * 0.5f - iii / 20, iii2 / x + iii2 / 6 + iii2 / 6, iii / 7, iii2 / 13), "Yes", styleEnough2))
                 {
-                    LavaLevelLock = true;
                     // This is a fixed 10000 charge under the "levelLava" key that Start reads back
                     // into LavaLevelLock.
-                    Purchase("levelLava", 10000);
+                    LavaLevelLock = Purchase("levelLava", 10000);
                     sureLevelLava = false;
                 }
             }
@@ -2382,40 +2381,40 @@ public class GUIscript : MonoBehaviour
             if (sureCar2 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                // Affordability is only checked when the Buy button opens the confirmation (money
-                // >= price). Purchase deducts without checking again. A true carNLock means the
-                // car is owned: Start rebuilds it from the stored "carNlock" key being 1.
-                if (choice == 1) { car2Lock = true; Purchase("car2lock", 10000); sureCar2 = false; }
+                // Affordability is checked when the Buy button opens the confirmation (money >=
+                // price), and again by Purchase on Yes. A true carNLock means the car is owned:
+                // Start rebuilds it from the stored "carNlock" key being 1.
+                if (choice == 1) { car2Lock = Purchase("car2lock", 10000); sureCar2 = false; }
                 if (choice == -1) { sureCar2 = false; }
             }
             if (sureCar3 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { car3Lock = true; Purchase("car3lock", 25000); sureCar3 = false; }
+                if (choice == 1) { car3Lock = Purchase("car3lock", 25000); sureCar3 = false; }
                 if (choice == -1) { sureCar3 = false; }
             }
             if (sureCar4 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { car4Lock = true; Purchase("car4lock", 75000); sureCar4 = false; }
+                if (choice == 1) { car4Lock = Purchase("car4lock", 75000); sureCar4 = false; }
                 if (choice == -1) { sureCar4 = false; }
             }
             if (sureCar5 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { car5Lock = true; Purchase("car5lock", 150000); sureCar5 = false; }
+                if (choice == 1) { car5Lock = Purchase("car5lock", 150000); sureCar5 = false; }
                 if (choice == -1) { sureCar5 = false; }
             }
             if (sureCar6 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { car6Lock = true; Purchase("car6lock", 300000); sureCar6 = false; }
+                if (choice == 1) { car6Lock = Purchase("car6lock", 300000); sureCar6 = false; }
                 if (choice == -1) { sureCar6 = false; }
             }
             if (sureCar7 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { car7Lock = true; Purchase("car7lock", 450000); sureCar7 = false; }
+                if (choice == 1) { car7Lock = Purchase("car7lock", 450000); sureCar7 = false; }
                 if (choice == -1) { sureCar7 = false; }
             }
 
@@ -2425,43 +2424,43 @@ public class GUIscript : MonoBehaviour
             if (sureGreen == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { greenLock = true; Purchase("Green", 1000); sureGreen = false; }
+                if (choice == 1) { greenLock = Purchase("Green", 1000); sureGreen = false; }
                 if (choice == -1) { sureGreen = false; }
             }
             if (sureOrange == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { orangeLock = true; Purchase("Orange", 1000); sureOrange = false; }
+                if (choice == 1) { orangeLock = Purchase("Orange", 1000); sureOrange = false; }
                 if (choice == -1) { sureOrange = false; }
             }
             if (sureSilver == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { silverLock = true; Purchase("Silver", 1500); sureSilver = false; }
+                if (choice == 1) { silverLock = Purchase("Silver", 1500); sureSilver = false; }
                 if (choice == -1) { sureSilver = false; }
             }
             if (sureBlue == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { blueLock = true; Purchase("Blue", 2500); sureBlue = false; }
+                if (choice == 1) { blueLock = Purchase("Blue", 2500); sureBlue = false; }
                 if (choice == -1) { sureBlue = false; }
             }
             if (sureWhite == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { whiteLock = true; Purchase("White", 2500); sureWhite = false; }
+                if (choice == 1) { whiteLock = Purchase("White", 2500); sureWhite = false; }
                 if (choice == -1) { sureWhite = false; }
             }
             if (sureGrey == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { greyLock = true; Purchase("Grey", 2500); sureGrey = false; }
+                if (choice == 1) { greyLock = Purchase("Grey", 2500); sureGrey = false; }
                 if (choice == -1) { sureGrey = false; }
             }
             if (sureBlack == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { blackLock = true; Purchase("Black", 5000); sureBlack = false; }
+                if (choice == 1) { blackLock = Purchase("Black", 5000); sureBlack = false; }
                 if (choice == -1) { sureBlack = false; }
             }
 
@@ -2471,31 +2470,31 @@ public class GUIscript : MonoBehaviour
             if (sureWheel2 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { wheel2Lock = true; Purchase("Wheel2lock", 1000); sureWheel2 = false; }
+                if (choice == 1) { wheel2Lock = Purchase("Wheel2lock", 1000); sureWheel2 = false; }
                 if (choice == -1) { sureWheel2 = false; }
             }
             if (sureWheel3 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { wheel3Lock = true; Purchase("Wheel3lock", 1000); sureWheel3 = false; }
+                if (choice == 1) { wheel3Lock = Purchase("Wheel3lock", 1000); sureWheel3 = false; }
                 if (choice == -1) { sureWheel3 = false; }
             }
             if (sureWheel4 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { wheel4Lock = true; Purchase("Wheel4lock", 1000); sureWheel4 = false; }
+                if (choice == 1) { wheel4Lock = Purchase("Wheel4lock", 1000); sureWheel4 = false; }
                 if (choice == -1) { sureWheel4 = false; }
             }
             if (sureWheel5 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { wheel5Lock = true; Purchase("Wheel5lock", 1000); sureWheel5 = false; }
+                if (choice == 1) { wheel5Lock = Purchase("Wheel5lock", 1000); sureWheel5 = false; }
                 if (choice == -1) { sureWheel5 = false; }
             }
             if (sureWheel6 == qg)
             {
                 int choice = ConfirmChoice(iii, iii2);
-                if (choice == 1) { wheel6Lock = true; Purchase("Wheel6lock", 1000); sureWheel6 = false; }
+                if (choice == 1) { wheel6Lock = Purchase("Wheel6lock", 1000); sureWheel6 = false; }
                 if (choice == -1) { sureWheel6 = false; }
             }
         }
@@ -2706,13 +2705,20 @@ public class GUIscript : MonoBehaviour
     /// This sets the unlock key to 1, which Start reads back as owned, then deducts cost from both
     /// the stored "Money" and the cached money field. Each is decremented from its own value, so
     /// they stay equal only if they were equal before. For example, 12000 stored and cost 10000
-    /// leaves 2000 in both. The caller must already have checked the balance.
+    /// leaves 2000 in both. The balance may have dropped since the confirmation opened, so with
+    /// less than cost it buys nothing, shows notEnough and returns false.
     /// </summary>
-    private void Purchase(string unlockKey, int cost)
+    private bool Purchase(string unlockKey, int cost)
     {
+        if (money < cost)
+        {
+            notEnough = true;
+            return false;
+        }
         PlayerPrefs.SetInt(unlockKey, 1);
         PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - cost);
         money -= cost;
+        return true;
     }
 
     /// <summary>
