@@ -1546,46 +1546,46 @@ public class GUIscript : MonoBehaviour
 
         
 
-        // x is the divisor used to centre the dialogs, so iii / x is the screen centre.
+        // x is the divisor used to centre the dialogs, so screenWidth / x is the screen centre.
         int x = 2;
 
         
-		int iii = Screen.width;
-        int iii2 = Screen.height;
+		int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
 
         // Font sizes are recomputed on every pass from the screen width with integer division. A
         // 1280-pixel-wide screen gives 1280 / 20 = 64.
-        style.fontSize = iii / 20;
+        style.fontSize = screenWidth / 20;
 
-        slotje2.fontSize = iii / 60;
+        slotje2.fontSize = screenWidth / 60;
         
 
         // The horizontal text offset also scales with width, so 1280 gives 51 pixels.
-        int sx = iii / 25;
+        int sx = screenWidth / 25;
 
         style.contentOffset = new Vector2(sx, style.contentOffset.y);
 
-        style1.fontSize = iii / 50;
-        style2.fontSize = iii / 50;
-        style3.fontSize = iii / 50;
+        style1.fontSize = screenWidth / 50;
+        style2.fontSize = screenWidth / 50;
+        style3.fontSize = screenWidth / 50;
 
-        style5.fontSize = iii / 20;
-        styleEnough.fontSize = iii / 20;
-        styleEnough2.fontSize = iii / 20;
-        styleEnough4.fontSize = iii / 30;
-        StyleLoading.fontSize = iii / 30;
+        style5.fontSize = screenWidth / 20;
+        styleEnough.fontSize = screenWidth / 20;
+        styleEnough2.fontSize = screenWidth / 20;
+        styleEnough4.fontSize = screenWidth / 30;
+        StyleLoading.fontSize = screenWidth / 30;
 
-        styleAbout.fontSize = iii / 30;
-        styleSettings.fontSize = iii / 30;
+        styleAbout.fontSize = screenWidth / 30;
+        styleSettings.fontSize = screenWidth / 30;
 
-        tune1.fontSize = iii / 40;
-        tune2.fontSize = iii / 40;
-        tune3.fontSize = iii / 40;
+        tune1.fontSize = screenWidth / 40;
+        tune2.fontSize = screenWidth / 40;
+        tune3.fontSize = screenWidth / 40;
 
         
-        styleSettings2.fontSize = iii / 50;
-        style30.fontSize = iii / 40;
-        styleNEW.fontSize = iii / 40;
+        styleSettings2.fontSize = screenWidth / 50;
+        style30.fontSize = screenWidth / 40;
+        styleNEW.fontSize = screenWidth / 40;
 
         if (play == qn && start == qn)
         {
@@ -1595,9 +1595,9 @@ public class GUIscript : MonoBehaviour
                
                 // x = 2 makes this a half-size box centred on screen: left = w/2 - w/4. At
                 // 1280x720 that is 640x360 at (320, 180).
-                GUI.Box(new Rect(iii / x - iii / x * 0.5f, iii2 / x - iii2 / x * 0.5f, iii / x, iii2 / x), "Are you sure you want to quit?", styleEnough4);
+                GUI.Box(new Rect(screenWidth / x - screenWidth / x * 0.5f, screenHeight / x - screenHeight / x * 0.5f, screenWidth / x, screenHeight / x), "Are you sure you want to quit?", styleEnough4);
 
-                if (GUI.Button(new Rect(iii / x - iii / 4.6f, iii2 / x + iii2 / 6, iii / 7, iii2 / 13), "Yes", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x - screenWidth / 4.6f, screenHeight / x + screenHeight / 6, screenWidth / 7, screenHeight / 13), "Yes", styleEnough2))
                 {
                     // QuitGame is invoked by name after 3 seconds, which leaves the "Closing
                     // game.." overlay (and the interstitial when ads are on) up before the app
@@ -1615,7 +1615,7 @@ public class GUIscript : MonoBehaviour
                 }
 
 
-                if (GUI.Button(new Rect(iii / x + iii / 4 * 0.5f - iii / 20, iii2 / x + iii2 / 6, iii / 7, iii2 / 13), "No", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x + screenWidth / 4 * 0.5f - screenWidth / 20, screenHeight / x + screenHeight / 6, screenWidth / 7, screenHeight / 13), "No", styleEnough2))
                 {
                     pause = false;
                 }
@@ -1635,23 +1635,23 @@ public class GUIscript : MonoBehaviour
 
                 if (ask == qn)
                 {
-                    styleLogin2.fontSize = iii / 40;
+                    styleLogin2.fontSize = screenWidth / 40;
                     // This is a two-thirds-width box centred on screen. At 1200 pixels it is 800
                     // wide starting at x = 200.
-                    GUI.Box(new Rect(iii / x - iii / 1.5f * 0.5f, iii2 / 2 - iii2 / 4 * 0.5f, iii / 1.5f, iii2 /4), "Please sign in with your Google+ account to enable \nleaderboards and achievements" ,styleLogin2);
+                    GUI.Box(new Rect(screenWidth / x - screenWidth / 1.5f * 0.5f, screenHeight / 2 - screenHeight / 4 * 0.5f, screenWidth / 1.5f, screenHeight /4), "Please sign in with your Google+ account to enable \nleaderboards and achievements" ,styleLogin2);
 
 
 
 
 
-                    styleCancel.fontSize = iii / 45;
-                    if (GUI.Button(new Rect(iii / 2 - iii / 4, iii2 / 1.9f, iii/9, iii2/15), "not now", styleCancel))
+                    styleCancel.fontSize = screenWidth / 45;
+                    if (GUI.Button(new Rect(screenWidth / 2 - screenWidth / 4, screenHeight / 1.9f, screenWidth/9, screenHeight/15), "not now", styleCancel))
                     {
                         ask = true;
                         dontask = true;
                     }
 
-                    if (GUI.Button(new Rect(iii / 2 + iii / 8, iii2 / 2, iii / 6, iii2 / 10), "", styleLogin))
+                    if (GUI.Button(new Rect(screenWidth / 2 + screenWidth / 8, screenHeight / 2, screenWidth / 6, screenHeight / 10), "", styleLogin))
                     {
                         GPGSUnityPlugin.BeginUserInitiatedSignIn();
                         ask = true;
@@ -1662,7 +1662,7 @@ public class GUIscript : MonoBehaviour
                 
                 // Play only switches the camera into garage mode and hides the IAP view. Level
                 // loading happens later, from the level chooser.
-                if (GUI.Button(new Rect(iii - iii / 5, iii2 - iii2 / 5, iii / 6, iii2 / 6), "Play", style5))
+                if (GUI.Button(new Rect(screenWidth - screenWidth / 5, screenHeight - screenHeight / 5, screenWidth / 6, screenHeight / 6), "Play", style5))
                 {
                     camera2.GetComponent<CameraMain2>().play = true;
                                         IapTransform.transform.GetComponent<IAP>().show = false;
@@ -1671,18 +1671,18 @@ public class GUIscript : MonoBehaviour
                 }
 
 
-                if (GUI.Button(new Rect(iii / 40, iii2 - iii2 / 7, iii / 6, iii2 / 10), "About", styleAbout))
+                if (GUI.Button(new Rect(screenWidth / 40, screenHeight - screenHeight / 7, screenWidth / 6, screenHeight / 10), "About", styleAbout))
                 {
                     about = true;
                 }
 
-                if (GUI.Button(new Rect(iii / 40, iii2 - iii2 / 4, iii / 6, iii2 / 10), "Settings", styleAbout))
+                if (GUI.Button(new Rect(screenWidth / 40, screenHeight - screenHeight / 4, screenWidth / 6, screenHeight / 10), "Settings", styleAbout))
                 {
                     settings = true;
                 }
                 // Leaderboard and achievement buttons need a signed-in user. Otherwise they raise
                 // the signit notice instead of opening the service UI.
-                if (GUI.Button(new Rect(iii / 1.5f, iii2 - iii2 / 5, iii / 10, iii / 10), "", styleLeader))
+                if (GUI.Button(new Rect(screenWidth / 1.5f, screenHeight - screenHeight / 5, screenWidth / 10, screenWidth / 10), "", styleLeader))
                 {
                     if(GPGSUnityPlugin.IsSignedIn() == true)
                     {
@@ -1695,7 +1695,7 @@ public class GUIscript : MonoBehaviour
 
                 }
 
-                if (GUI.Button(new Rect(iii / 1.8f, iii2 - iii2 / 5, iii / 10, iii / 10), "", styleAchy))
+                if (GUI.Button(new Rect(screenWidth / 1.8f, screenHeight - screenHeight / 5, screenWidth / 10, screenWidth / 10), "", styleAchy))
                 {
                     if(GPGSUnityPlugin.IsSignedIn() == true)
                     {
@@ -1714,14 +1714,14 @@ public class GUIscript : MonoBehaviour
                 {
 					if(NOA == false)
 					{
-                    	if (GUI.Button(new Rect(iii / 40, iii2 - iii2 / 2.8f, iii / 6, iii2 / 10), "", styleLogin))
+                    	if (GUI.Button(new Rect(screenWidth / 40, screenHeight - screenHeight / 2.8f, screenWidth / 6, screenHeight / 10), "", styleLogin))
                     	{
 							GPGSUnityPlugin.BeginUserInitiatedSignIn();
                     	}
 					}
 					if(NOA == true)
 						{
-                    		if (GUI.Button(new Rect(iii / 40, iii2 - iii2 / 2.8f, iii / 6, iii2 / 10), "", styleLogin))
+                    		if (GUI.Button(new Rect(screenWidth / 40, screenHeight - screenHeight / 2.8f, screenWidth / 6, screenHeight / 10), "", styleLogin))
                     			{
 									GPGSUnityPlugin.BeginUserInitiatedSignIn();
                    				}
@@ -1730,11 +1730,11 @@ public class GUIscript : MonoBehaviour
 
 
 
-                styleHigh.fontSize = iii / 20;
-                styleHigh2.fontSize = iii / 25;
+                styleHigh.fontSize = screenWidth / 20;
+                styleHigh2.fontSize = screenWidth / 25;
 
-                GUI.Box(new Rect(iii / 100, iii2 / 100, iii / 5, iii2 / 10), "Highscore", styleHigh);
-                GUI.Box(new Rect(iii / 100, iii2 / 10, iii / 5, iii2 / 10), "" + highscore, styleHigh2);
+                GUI.Box(new Rect(screenWidth / 100, screenHeight / 100, screenWidth / 5, screenHeight / 10), "Highscore", styleHigh);
+                GUI.Box(new Rect(screenWidth / 100, screenHeight / 10, screenWidth / 5, screenHeight / 10), "" + highscore, styleHigh2);
 
             }
 
@@ -1744,30 +1744,30 @@ public class GUIscript : MonoBehaviour
             if (about == qg)
             {
 
-                GUI.Box(new Rect(0, 0, iii / 2.5f, iii2), "", styleEnough4);
+                GUI.Box(new Rect(0, 0, screenWidth / 2.5f, screenHeight), "", styleEnough4);
 
-                style3.fontSize = iii / 40;
+                style3.fontSize = screenWidth / 40;
 
-                GUI.Box(new Rect(0, 0, iii / 2.5f, iii2 / 10), "Developed by Norvatia", style3);
+                GUI.Box(new Rect(0, 0, screenWidth / 2.5f, screenHeight / 10), "Developed by Norvatia", style3);
 
 
-                if (GUI.Button(new Rect(0, iii2 / 9, iii / 2.5f, iii2 / 10), "• norvatia.example", style30))
+                if (GUI.Button(new Rect(0, screenHeight / 9, screenWidth / 2.5f, screenHeight / 10), "• norvatia.example", style30))
                 {
                     Application.OpenURL("http://norvatia.example/");
                 }
 
-                if (GUI.Button(new Rect(0, iii2 / 5.5f, iii / 2.5f, iii2 / 10), "• Facebook page", style30))
+                if (GUI.Button(new Rect(0, screenHeight / 5.5f, screenWidth / 2.5f, screenHeight / 10), "• Facebook page", style30))
                 {
                     Application.OpenURL("https://www.facebook.com/pages/Norvatia/100000000000001");
                 }
 
-                if (GUI.Button(new Rect(0, iii2 / 4, iii / 2.5f, iii2 / 10), "• E-mail", style30))
+                if (GUI.Button(new Rect(0, screenHeight / 4, screenWidth / 2.5f, screenHeight / 10), "• E-mail", style30))
                 {
                     Application.OpenURL("mailto:contact@norvatia.example?subject=3D Traffic Racing &body=Hello Norvatia,");
                 }
 
 
-                if (GUI.Button(new Rect(iii / 4, iii2 - iii2 / 12, iii / 7, iii2 / 13), "Cancel", styleAbout))
+                if (GUI.Button(new Rect(screenWidth / 4, screenHeight - screenHeight / 12, screenWidth / 7, screenHeight / 13), "Cancel", styleAbout))
                 {
                     about = false;
                 }
@@ -1778,12 +1778,12 @@ public class GUIscript : MonoBehaviour
             if (settings == qg)
             {
 
-                GUI.Box(new Rect(0, 0, iii / 2.5f, iii2), "Settings", styleSettings);
+                GUI.Box(new Rect(0, 0, screenWidth / 2.5f, screenHeight), "Settings", styleSettings);
 
 
 
 
-                if (GUI.Button(new Rect(iii / 4, iii2 - iii2 / 12, iii / 7, iii2 / 13), "Ok", styleAbout))
+                if (GUI.Button(new Rect(screenWidth / 4, screenHeight - screenHeight / 12, screenWidth / 7, screenHeight / 13), "Ok", styleAbout))
                 {
                     // Settings are saved only on Ok. Escape closes the panel without writing, so
                     // the slider values apply until the scene reloads. Volume is truncated to an
@@ -1798,7 +1798,7 @@ public class GUIscript : MonoBehaviour
                 {
                 // Sign out is offered only while signed in. On the next pass, the prompt logic at
                 // the top of OnGUI no longer forces ask to true.
-                if (GUI.Button(new Rect(iii / 8, iii2 - iii2 / 5, iii / 7, iii2 / 13), "Sign out", styleAbout))
+                if (GUI.Button(new Rect(screenWidth / 8, screenHeight - screenHeight / 5, screenWidth / 7, screenHeight / 13), "Sign out", styleAbout))
                 {
 
                     GPGSUnityPlugin.SignOut();
@@ -1807,25 +1807,25 @@ public class GUIscript : MonoBehaviour
                 }
 
 
-                GUI.Box(new Rect(iii / 10, iii2 / 10, iii / 5, iii2 / 10), "Main Volume", styleSettings2);
+                GUI.Box(new Rect(screenWidth / 10, screenHeight / 10, screenWidth / 5, screenHeight / 10), "Main Volume", styleSettings2);
 
 
                 // Both sliders are clamped to 0..10 by the GUI call. Update applies the volume
                 // every frame, so dragging takes effect at once.
-                hSliderValue = GUI.HorizontalSlider(new Rect(iii / 10, iii2 / 7, iii / 5, iii2 / 10), hSliderValue, 0, 10);
+                hSliderValue = GUI.HorizontalSlider(new Rect(screenWidth / 10, screenHeight / 7, screenWidth / 5, screenHeight / 10), hSliderValue, 0, 10);
 
-                GUI.Box(new Rect(iii / 10, iii2 / 4.8f, iii / 5, iii2 / 10), "Gyroscope Sensitivity", styleSettings2);
+                GUI.Box(new Rect(screenWidth / 10, screenHeight / 4.8f, screenWidth / 5, screenHeight / 10), "Gyroscope Sensitivity", styleSettings2);
 
-                GSliderValue = GUI.HorizontalSlider(new Rect(iii / 10, iii2 / 4, iii / 5, iii2 / 10), GSliderValue, 0, 10);
+                GSliderValue = GUI.HorizontalSlider(new Rect(screenWidth / 10, screenHeight / 4, screenWidth / 5, screenHeight / 10), GSliderValue, 0, 10);
 
             }
 
 
             if (signit == qg)
             {
-                GUI.Box(new Rect(iii / x - iii / x * 0.5f, iii2 / x - iii2 / x * 0.5f, iii / x, iii2 / x), "Please sign in with\nGoogle+ to enable this\nfeature", styleEnough);
+                GUI.Box(new Rect(screenWidth / x - screenWidth / x * 0.5f, screenHeight / x - screenHeight / x * 0.5f, screenWidth / x, screenHeight / x), "Please sign in with\nGoogle+ to enable this\nfeature", styleEnough);
 
-                if (GUI.Button(new Rect(iii / x - iii / 7 * 0.5f, iii2 / x + iii2 / 6, iii / 7, iii2 / 13), "Ok", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x - screenWidth / 7 * 0.5f, screenHeight / x + screenHeight / 6, screenWidth / 7, screenHeight / 13), "Ok", styleEnough2))
                 {
                     signit = false;
                 }
@@ -1839,11 +1839,11 @@ public class GUIscript : MonoBehaviour
 
         if (play == qg && KiesLevel == qg)
         {
-            GUI.Box(new Rect(0, 0, iii, iii2), "Choose your level", styleEnough);
+            GUI.Box(new Rect(0, 0, screenWidth, screenHeight), "Choose your level", styleEnough);
 
             // The level buttons lie under the extra-content prompt's No and Yes, and the first button
             // drawn takes a click, so they are left out while the prompt is up.
-            if (ShowExtra == qn && GUI.Button(new Rect(iii / 2 - iii / 8 - iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", styleWater))
+            if (ShowExtra == qn && GUI.Button(new Rect(screenWidth / 2 - screenWidth / 8 - screenWidth / 5, screenHeight / 2 - screenHeight / 6, screenWidth / 4, screenWidth / 4), "", styleWater))
             {
                 loading = true;
                 // Scene names are built from the car index, so car 4 loads "water4". A scene must
@@ -1856,7 +1856,7 @@ public class GUIscript : MonoBehaviour
 
             // The lava level is mirrored from the water button about the centre. Owned, it raises
             // the extra-content prompt; else it opens the 10000 confirmation when the money is there.
-            if (ShowExtra == qn && GUI.Button(new Rect(iii / 2 - iii / 8 + iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", styleLava))
+            if (ShowExtra == qn && GUI.Button(new Rect(screenWidth / 2 - screenWidth / 8 + screenWidth / 5, screenHeight / 2 - screenHeight / 6, screenWidth / 4, screenWidth / 4), "", styleLava))
             {
                 if (LavaLevelLock == qg)
                 {
@@ -1874,21 +1874,21 @@ public class GUIscript : MonoBehaviour
 
             if (LavaLevelLock == qn)
             {
-                GUI.Box(new Rect(iii / 2 - iii / 8 + iii / 5, iii2 / 2 - iii2 / 6, iii / 4, iii / 4), "", lavaLock);
-                GUI.Box(new Rect(iii / 2 - iii / 8 + iii / 5, iii2 / 2 - iii2 / 6 + iii2 / 40, iii / 4, iii / 4), "10000", slotjeL);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 8 + screenWidth / 5, screenHeight / 2 - screenHeight / 6, screenWidth / 4, screenWidth / 4), "", lavaLock);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 8 + screenWidth / 5, screenHeight / 2 - screenHeight / 6 + screenHeight / 40, screenWidth / 4, screenWidth / 4), "10000", slotjeL);
             }
 
 
             if (sureLevelLava == qg)
             {
-                GUI.Box(new Rect(iii / x - iii / x * 0.5f, iii2 / x - iii2 / x * 0.5f + iii2 / 6, iii / x, iii2 / x), "Are you sure?", styleEnough);
+                GUI.Box(new Rect(screenWidth / x - screenWidth / x * 0.5f, screenHeight / x - screenHeight / x * 0.5f + screenHeight / 6, screenWidth / x, screenHeight / x), "Are you sure?", styleEnough);
 
-                if (GUI.Button(new Rect(iii / x - iii / 4.6f, iii2 / x + iii2 / 6 + iii2 / 6, iii / 7, iii2 / 13), "No", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x - screenWidth / 4.6f, screenHeight / x + screenHeight / 6 + screenHeight / 6, screenWidth / 7, screenHeight / 13), "No", styleEnough2))
                 {
                     sureLevelLava = false;
                 }
 
-                if (GUI.Button(new Rect(iii / x + iii / 4 * 0.5f - iii / 20, iii2 / x + iii2 / 6 + iii2 / 6, iii / 7, iii2 / 13), "Yes", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x + screenWidth / 4 * 0.5f - screenWidth / 20, screenHeight / x + screenHeight / 6 + screenHeight / 6, screenWidth / 7, screenHeight / 13), "Yes", styleEnough2))
                 {
                     // This is a fixed 10000 charge under the "levelLava" key that Start reads back
                     // into LavaLevelLock.
@@ -1900,9 +1900,9 @@ public class GUIscript : MonoBehaviour
 
             if (notEnough == qg)
             {
-                GUI.Box(new Rect(iii / x - iii / x * 0.5f, iii2 / x - iii2 / x * 0.5f, iii / x, iii2 / x), "Not enough cash", styleEnough);
+                GUI.Box(new Rect(screenWidth / x - screenWidth / x * 0.5f, screenHeight / x - screenHeight / x * 0.5f, screenWidth / x, screenHeight / x), "Not enough cash", styleEnough);
 
-                if (GUI.Button(new Rect(iii / x - iii / 7 * 0.5f, iii2 / x + iii2 / 6, iii / 7, iii2 / 13), "Ok", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x - screenWidth / 7 * 0.5f, screenHeight / x + screenHeight / 6, screenWidth / 7, screenHeight / 13), "Ok", styleEnough2))
                 {
                     notEnough = false;
                 }
@@ -1919,11 +1919,11 @@ public class GUIscript : MonoBehaviour
 
             if (car >= 1 && car <= 7)
             {
-                GUI.Box(new Rect(iii / 30, iii2 - iii2 / 5 - iii2 / 40, iii / 4.5f, iii2 / 4.5f), "", carStats[car - 1]);
+                GUI.Box(new Rect(screenWidth / 30, screenHeight - screenHeight / 5 - screenHeight / 40, screenWidth / 4.5f, screenHeight / 4.5f), "", carStats[car - 1]);
             }
 
 
-            if (car > 1 && GUI.Button(new Rect(iii2 / 16, iii2 / 2 - iii2 / 16, iii2 / 6, iii2 / 6), "", styleArrow1))
+            if (car > 1 && GUI.Button(new Rect(screenHeight / 16, screenHeight / 2 - screenHeight / 16, screenHeight / 6, screenHeight / 6), "", styleArrow1))
             {
                 car--;
                 // carN is stored as the stored value minus one, not as car itself, so the two
@@ -1931,19 +1931,19 @@ public class GUIscript : MonoBehaviour
                 PlayerPrefs.SetInt("carN", PlayerPrefs.GetInt("carN") - 1);
             }
 
-            if (car < 7 && GUI.Button(new Rect(iii - iii2 / 6 - iii2 / 16, iii2 / 2 - iii2 / 16, iii2 / 6, iii2 / 6), "", styleArrow2))
+            if (car < 7 && GUI.Button(new Rect(screenWidth - screenHeight / 6 - screenHeight / 16, screenHeight / 2 - screenHeight / 16, screenHeight / 6, screenHeight / 6), "", styleArrow2))
             {
                 car++;
                 PlayerPrefs.SetInt("carN", PlayerPrefs.GetInt("carN") + 1);
             }
 
 
-            GUI.Box(new Rect(iii / 50, iii2 / 50, iii / 5, iii / 20), "", style12);
-            GUI.Box(new Rect(iii / 16, iii2 / 50, iii / 10, iii / 20), "" + money, style13);
+            GUI.Box(new Rect(screenWidth / 50, screenHeight / 50, screenWidth / 5, screenWidth / 20), "", style12);
+            GUI.Box(new Rect(screenWidth / 16, screenHeight / 50, screenWidth / 10, screenWidth / 20), "" + money, style13);
 
 
-            styleFreeCash.fontSize = iii / 30;
-            if (GUI.Button(new Rect(iii - iii / 6 - iii / 40, 0, iii / 6, iii2 / 10), "Free cash!", styleFreeCash))
+            styleFreeCash.fontSize = screenWidth / 30;
+            if (GUI.Button(new Rect(screenWidth - screenWidth / 6 - screenWidth / 40, 0, screenWidth / 6, screenHeight / 10), "Free cash!", styleFreeCash))
             {
                 freeCash = true;
             }
@@ -1951,15 +1951,15 @@ public class GUIscript : MonoBehaviour
 
             // Start and Buy share the same rectangle. Only one draws, because Start needs the car
             // unlocked and Buy needs it locked.
-            if (IsCarUnlocked(car) && GUI.Button(new Rect(iii - iii / 4, iii2 - iii2 / 6, iii / 4, iii2 / 6), "Start", style))
+            if (IsCarUnlocked(car) && GUI.Button(new Rect(screenWidth - screenWidth / 4, screenHeight - screenHeight / 6, screenWidth / 4, screenHeight / 6), "Start", style))
             {
                 KiesLevel = true;
             }
 
 
-            carslot.fontSize = iii / 12;
+            carslot.fontSize = screenWidth / 12;
             carslot.fontStyle = FontStyle.Bold;
-            carprijsText.fontSize = iii / 26;
+            carprijsText.fontSize = screenWidth / 26;
             carprijsText.fontStyle = FontStyle.Bold;
 
 
@@ -1969,11 +1969,11 @@ public class GUIscript : MonoBehaviour
             {
                 int price = CarPrice(car);
 
-                GUI.Box(new Rect(iii / 2 - iii / 5.8f, iii2 / 2 + iii2 / 30, iii / 15, iii / 15), "", carprijs);
-                GUI.Box(new Rect(iii / 2 - iii / 15, iii2 / 2 + iii2 / 17, iii / 4.19f, iii / 10), "" + price, carprijsText);
-                GUI.Box(new Rect(iii / 2 - iii / 8, iii2 / 2 - iii / 8, iii / 4, iii / 4), "LOCKED", carslot);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 5.8f, screenHeight / 2 + screenHeight / 30, screenWidth / 15, screenWidth / 15), "", carprijs);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 15, screenHeight / 2 + screenHeight / 17, screenWidth / 4.19f, screenWidth / 10), "" + price, carprijsText);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 8, screenHeight / 2 - screenWidth / 8, screenWidth / 4, screenWidth / 4), "LOCKED", carslot);
 
-                if (GUI.Button(new Rect(iii - iii / 4, iii2 - iii2 / 6, iii / 4, iii2 / 6), "Buy", style))
+                if (GUI.Button(new Rect(screenWidth - screenWidth / 4, screenHeight - screenHeight / 6, screenWidth / 4, screenHeight / 6), "Buy", style))
                 {
                     if (money > price - 1)
                     {
@@ -1987,7 +1987,7 @@ public class GUIscript : MonoBehaviour
             }
 
 
-            if (GUI.Button(new Rect(iii / 2 - (3 * iii / 15 + iii / 20), 0, iii / 7.5f, iii2 / 10), "Paint", style1))
+            if (GUI.Button(new Rect(screenWidth / 2 - (3 * screenWidth / 15 + screenWidth / 20), 0, screenWidth / 7.5f, screenHeight / 10), "Paint", style1))
             {
                 // selectTex and defaultTex must be Texture2D assets or this cast throws. The
                 // selected tab gets selectTex and the others get defaultTex.
@@ -1999,7 +1999,7 @@ public class GUIscript : MonoBehaviour
                 TuningSelect = false;
             }
 
-            if (GUI.Button(new Rect(iii / 2 - iii / 15, 0, iii / 7.5f, iii2 / 10), "Upgrade", style2))
+            if (GUI.Button(new Rect(screenWidth / 2 - screenWidth / 15, 0, screenWidth / 7.5f, screenHeight / 10), "Upgrade", style2))
             {
                 style2.normal.background = (Texture2D)selectTex;
                 style1.normal.background = (Texture2D)defaultTex;
@@ -2009,7 +2009,7 @@ public class GUIscript : MonoBehaviour
                 TuningSelect = true;
             }
 
-            if (GUI.Button(new Rect(iii / 2 + iii / 15 + iii / 20, 0, iii / 7.5f, iii2 / 10), "Wheels", style3))
+            if (GUI.Button(new Rect(screenWidth / 2 + screenWidth / 15 + screenWidth / 20, 0, screenWidth / 7.5f, screenHeight / 10), "Wheels", style3))
             {
                 style3.normal.background = (Texture2D)selectTex;
                 style1.normal.background = (Texture2D)defaultTex;
@@ -2024,14 +2024,14 @@ public class GUIscript : MonoBehaviour
             {
                 style1.normal.background = (Texture2D)selectTex;
 
-                if (GUI.Button(new Rect(iii / 2 - 4 * iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", RedSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 - 4 * screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", RedSwatchStyle))
                 {
                     PaintCar(1);
                 }
 
                 // Each locked swatch checks the price only to decide whether to open the
                 // confirmation. An owned swatch paints at once at no cost.
-                if (GUI.Button(new Rect(iii / 2 - 3 * iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", GreenSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 - 3 * screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", GreenSwatchStyle))
                 {
                     if (greenLock == qg)
                     {
@@ -2047,7 +2047,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 - iii2 / 5, iii2 / 10, iii2 / 10, iii2 / 10), "", OrangeSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 - screenHeight / 5, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", OrangeSwatchStyle))
                 {
                     if (orangeLock == qg)
                     {
@@ -2063,7 +2063,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 - iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", SilverSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 - screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", SilverSwatchStyle))
                 {
                     if (silverLock == qg)
                     {
@@ -2079,7 +2079,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2, iii2 / 10, iii2 / 10, iii2 / 10), "", BlueSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", BlueSwatchStyle))
                 {
                     if (blueLock == qg)
                     {
@@ -2095,7 +2095,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 + iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", WhiteSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 + screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", WhiteSwatchStyle))
                 {
                     if (whiteLock == qg)
                     {
@@ -2111,7 +2111,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 + iii2 / 5, iii2 / 10, iii2 / 10, iii2 / 10), "", GreySwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 + screenHeight / 5, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", GreySwatchStyle))
                 {
                     if (greyLock == qg)
                     {
@@ -2127,7 +2127,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 + 3 * iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", BlackSwatchStyle))
+                if (GUI.Button(new Rect(screenWidth / 2 + 3 * screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", BlackSwatchStyle))
                 {
                     if (blackLock == qg)
                     {
@@ -2148,45 +2148,45 @@ public class GUIscript : MonoBehaviour
                 // swatches and show their prices.
                 if (greenLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 - 3 * iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2 - 3 * iii2 / 10, iii2 / 8, iii2 / 10, iii2 / 10), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 - 3 * screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2 - 3 * screenHeight / 10, screenHeight / 8, screenHeight / 10, screenHeight / 10), "1000", slotje2);
                 }
                 if (orangeLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 - iii2 / 5, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2 - iii2 / 5, iii2 / 8, iii2 / 10, iii2 / 10), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 - screenHeight / 5, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2 - screenHeight / 5, screenHeight / 8, screenHeight / 10, screenHeight / 10), "1000", slotje2);
                 }
                 if (silverLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 - iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2 - iii2 / 10, iii2 / 8, iii2 / 10, iii2 / 10), "1500", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 - screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2 - screenHeight / 10, screenHeight / 8, screenHeight / 10, screenHeight / 10), "1500", slotje2);
                 }
                 if (blueLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2, iii2 / 8, iii2 / 10, iii2 / 10), "2500", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2, screenHeight / 8, screenHeight / 10, screenHeight / 10), "2500", slotje2);
                 }
                 if (whiteLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 + iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2 + iii2 / 10, iii2 / 8, iii2 / 10, iii2 / 10), "2500", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 + screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2 + screenHeight / 10, screenHeight / 8, screenHeight / 10, screenHeight / 10), "2500", slotje2);
                 }
                 if (greyLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 + iii2 / 5, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2 + iii2 / 5, iii2 / 8, iii2 / 10, iii2 / 10), "2500", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 + screenHeight / 5, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2 + screenHeight / 5, screenHeight / 8, screenHeight / 10, screenHeight / 10), "2500", slotje2);
                 }
                 if (blackLock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 + 3 * iii2 / 10, iii2 / 10, iii2 / 10, iii2 / 10), "", slotje);
-                    GUI.Box(new Rect(iii / 2 + 3 * iii2 / 10, iii2 / 8, iii2 / 10, iii2 / 10), "5000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 + 3 * screenHeight / 10, screenHeight / 10, screenHeight / 10, screenHeight / 10), "", slotje);
+                    GUI.Box(new Rect(screenWidth / 2 + 3 * screenHeight / 10, screenHeight / 8, screenHeight / 10, screenHeight / 10), "5000", slotje2);
                 }
             }
 
 
             if (TuningSelect == qg)
             {
-                if (GUI.Button(new Rect(iii / 2 - 3 * iii / 15 - iii / 30, iii2 / 9.5f, iii / 9, iii / 9), "" + EngineLevel, tune1))
+                if (GUI.Button(new Rect(screenWidth / 2 - 3 * screenWidth / 15 - screenWidth / 30, screenHeight / 9.5f, screenWidth / 9, screenWidth / 9), "" + EngineLevel, tune1))
                 {
                     // money > cost - 1 is the same test as money >= cost for integers, so exact
                     // change is enough.
@@ -2208,7 +2208,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 - iii / 15, iii2 / 9.5f, iii / 9, iii / 9), "" + BrakesLevel, tune2))
+                if (GUI.Button(new Rect(screenWidth / 2 - screenWidth / 15, screenHeight / 9.5f, screenWidth / 9, screenWidth / 9), "" + BrakesLevel, tune2))
                 {
                     if (money > Tune2Cost - 1)
                     {
@@ -2224,7 +2224,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 + iii / 15 + iii / 30, iii2 / 9.5f, iii / 9, iii / 9), "" + HandlingLevel, tune3))
+                if (GUI.Button(new Rect(screenWidth / 2 + screenWidth / 15 + screenWidth / 30, screenHeight / 9.5f, screenWidth / 9, screenWidth / 9), "" + HandlingLevel, tune3))
                 {
                     if (money > Tune3Cost - 1)
                     {
@@ -2240,9 +2240,9 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                GUI.Box(new Rect(iii / 2 - 3 * iii / 15 - iii / 30, iii2 / 6.5f, iii2 / 6, iii2 / 6), "" + Tune1Cost, slotje2);
-                GUI.Box(new Rect(iii / 2 - iii / 15, iii2 / 6.5f, iii2 / 6, iii2 / 6), "" + Tune2Cost, slotje2);
-                GUI.Box(new Rect(iii / 2 + iii / 15 + iii / 30, iii2 / 6.5f, iii2 / 6, iii2 / 6), "" + Tune3Cost, slotje2);
+                GUI.Box(new Rect(screenWidth / 2 - 3 * screenWidth / 15 - screenWidth / 30, screenHeight / 6.5f, screenHeight / 6, screenHeight / 6), "" + Tune1Cost, slotje2);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 15, screenHeight / 6.5f, screenHeight / 6, screenHeight / 6), "" + Tune2Cost, slotje2);
+                GUI.Box(new Rect(screenWidth / 2 + screenWidth / 15 + screenWidth / 30, screenHeight / 6.5f, screenHeight / 6, screenHeight / 6), "" + Tune3Cost, slotje2);
             }
 
 
@@ -2250,12 +2250,12 @@ public class GUIscript : MonoBehaviour
             {
                 style3.normal.background = (Texture2D)selectTex;
 
-                if (GUI.Button(new Rect(iii / 2 - 3 * iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", wheel1))
+                if (GUI.Button(new Rect(screenWidth / 2 - 3 * screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", wheel1))
                 {
                     FitWheels(1);
                 }
 
-                if (GUI.Button(new Rect(iii / 2 - 2 * iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", wheel2))
+                if (GUI.Button(new Rect(screenWidth / 2 - 2 * screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", wheel2))
                 {
                     if (wheel2Lock == qg)
                     {
@@ -2271,7 +2271,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 - iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", wheel3))
+                if (GUI.Button(new Rect(screenWidth / 2 - screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", wheel3))
                 {
                     if (wheel3Lock == qg)
                     {
@@ -2287,7 +2287,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", wheel4))
+                if (GUI.Button(new Rect(screenWidth / 2, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", wheel4))
                 {
                     if (wheel4Lock == qg)
                     {
@@ -2303,7 +2303,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 + iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", wheel5))
+                if (GUI.Button(new Rect(screenWidth / 2 + screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", wheel5))
                 {
                     if (wheel5Lock == qg)
                     {
@@ -2319,7 +2319,7 @@ public class GUIscript : MonoBehaviour
                     }
                 }
 
-                if (GUI.Button(new Rect(iii / 2 + 2 * iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", wheel6))
+                if (GUI.Button(new Rect(screenWidth / 2 + 2 * screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", wheel6))
                 {
                     if (wheel6Lock == qg)
                     {
@@ -2338,28 +2338,28 @@ public class GUIscript : MonoBehaviour
 
                 if (wheel2Lock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 - 2 * iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", slotje3);
-                    GUI.Box(new Rect(iii / 2 - 2 * iii2 / 7.5f, iii2 / 8, iii2 / 7.5f, iii2 / 7.5f), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 - 2 * screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", slotje3);
+                    GUI.Box(new Rect(screenWidth / 2 - 2 * screenHeight / 7.5f, screenHeight / 8, screenHeight / 7.5f, screenHeight / 7.5f), "1000", slotje2);
                 }
                 if (wheel3Lock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 - iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", slotje3);
-                    GUI.Box(new Rect(iii / 2 - iii2 / 7.5f, iii2 / 8, iii2 / 7.5f, iii2 / 7.5f), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 - screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", slotje3);
+                    GUI.Box(new Rect(screenWidth / 2 - screenHeight / 7.5f, screenHeight / 8, screenHeight / 7.5f, screenHeight / 7.5f), "1000", slotje2);
                 }
                 if (wheel4Lock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", slotje3);
-                    GUI.Box(new Rect(iii / 2, iii2 / 8, iii2 / 7.5f, iii2 / 7.5f), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", slotje3);
+                    GUI.Box(new Rect(screenWidth / 2, screenHeight / 8, screenHeight / 7.5f, screenHeight / 7.5f), "1000", slotje2);
                 }
                 if (wheel5Lock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 + iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", slotje3);
-                    GUI.Box(new Rect(iii / 2 + iii2 / 7.5f, iii2 / 8, iii2 / 7.5f, iii2 / 7.5f), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 + screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", slotje3);
+                    GUI.Box(new Rect(screenWidth / 2 + screenHeight / 7.5f, screenHeight / 8, screenHeight / 7.5f, screenHeight / 7.5f), "1000", slotje2);
                 }
                 if (wheel6Lock == qn)
                 {
-                    GUI.Box(new Rect(iii / 2 + 2 * iii2 / 7.5f, iii2 / 10, iii2 / 7.5f, iii2 / 7.5f), "", slotje3);
-                    GUI.Box(new Rect(iii / 2 + 2 * iii2 / 7.5f, iii2 / 8, iii2 / 7.5f, iii2 / 7.5f), "1000", slotje2);
+                    GUI.Box(new Rect(screenWidth / 2 + 2 * screenHeight / 7.5f, screenHeight / 10, screenHeight / 7.5f, screenHeight / 7.5f), "", slotje3);
+                    GUI.Box(new Rect(screenWidth / 2 + 2 * screenHeight / 7.5f, screenHeight / 8, screenHeight / 7.5f, screenHeight / 7.5f), "1000", slotje2);
                 }
             }
 
@@ -2368,10 +2368,10 @@ public class GUIscript : MonoBehaviour
             // with the level chooser. Both places clear it on Ok.
             if (notEnough == qg)
             {
-                GUI.Box(new Rect(iii / x - iii / 1.5f * 0.5f, iii2 / x - iii2 / x * 0.5f, iii / 1.5f, iii2 / x), "Not enough money", styleEnough);
-                GUI.Box(new Rect(iii / 2 - iii / 8, iii2 / 2 - iii / 8, iii / 4, iii / 4), "", styleSad);
+                GUI.Box(new Rect(screenWidth / x - screenWidth / 1.5f * 0.5f, screenHeight / x - screenHeight / x * 0.5f, screenWidth / 1.5f, screenHeight / x), "Not enough money", styleEnough);
+                GUI.Box(new Rect(screenWidth / 2 - screenWidth / 8, screenHeight / 2 - screenWidth / 8, screenWidth / 4, screenWidth / 4), "", styleSad);
 
-                if (GUI.Button(new Rect(iii / x - iii / 7 * 0.5f - iii / 5, iii2 / x + iii2 / 6, iii / 7, iii2 / 13), "Ok", styleEnough2))
+                if (GUI.Button(new Rect(screenWidth / x - screenWidth / 7 * 0.5f - screenWidth / 5, screenHeight / x + screenHeight / 6, screenWidth / 7, screenHeight / 13), "Ok", styleEnough2))
                 {
                     notEnough = false;
                 }
@@ -2380,7 +2380,7 @@ public class GUIscript : MonoBehaviour
 
             if (sureCar2 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 // Affordability is checked when the Buy button opens the confirmation (money >=
                 // price), and again by Purchase on Yes. A true carNLock means the car is owned:
                 // Start rebuilds it from the stored "carNlock" key being 1.
@@ -2389,31 +2389,31 @@ public class GUIscript : MonoBehaviour
             }
             if (sureCar3 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { car3Lock = Purchase("car3lock", 25000); sureCar3 = false; }
                 if (choice == -1) { sureCar3 = false; }
             }
             if (sureCar4 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { car4Lock = Purchase("car4lock", 75000); sureCar4 = false; }
                 if (choice == -1) { sureCar4 = false; }
             }
             if (sureCar5 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { car5Lock = Purchase("car5lock", 150000); sureCar5 = false; }
                 if (choice == -1) { sureCar5 = false; }
             }
             if (sureCar6 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { car6Lock = Purchase("car6lock", 300000); sureCar6 = false; }
                 if (choice == -1) { sureCar6 = false; }
             }
             if (sureCar7 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { car7Lock = Purchase("car7lock", 450000); sureCar7 = false; }
                 if (choice == -1) { sureCar7 = false; }
             }
@@ -2423,43 +2423,43 @@ public class GUIscript : MonoBehaviour
             // must all stay the same number: 1000, 1000, 1500, 2500, 2500, 2500 and 5000.
             if (sureGreen == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { greenLock = Purchase("Green", 1000); sureGreen = false; }
                 if (choice == -1) { sureGreen = false; }
             }
             if (sureOrange == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { orangeLock = Purchase("Orange", 1000); sureOrange = false; }
                 if (choice == -1) { sureOrange = false; }
             }
             if (sureSilver == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { silverLock = Purchase("Silver", 1500); sureSilver = false; }
                 if (choice == -1) { sureSilver = false; }
             }
             if (sureBlue == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { blueLock = Purchase("Blue", 2500); sureBlue = false; }
                 if (choice == -1) { sureBlue = false; }
             }
             if (sureWhite == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { whiteLock = Purchase("White", 2500); sureWhite = false; }
                 if (choice == -1) { sureWhite = false; }
             }
             if (sureGrey == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { greyLock = Purchase("Grey", 2500); sureGrey = false; }
                 if (choice == -1) { sureGrey = false; }
             }
             if (sureBlack == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { blackLock = Purchase("Black", 5000); sureBlack = false; }
                 if (choice == -1) { sureBlack = false; }
             }
@@ -2469,31 +2469,31 @@ public class GUIscript : MonoBehaviour
             // "lock" suffix tells the two apart.
             if (sureWheel2 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { wheel2Lock = Purchase("Wheel2lock", 1000); sureWheel2 = false; }
                 if (choice == -1) { sureWheel2 = false; }
             }
             if (sureWheel3 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { wheel3Lock = Purchase("Wheel3lock", 1000); sureWheel3 = false; }
                 if (choice == -1) { sureWheel3 = false; }
             }
             if (sureWheel4 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { wheel4Lock = Purchase("Wheel4lock", 1000); sureWheel4 = false; }
                 if (choice == -1) { sureWheel4 = false; }
             }
             if (sureWheel5 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { wheel5Lock = Purchase("Wheel5lock", 1000); sureWheel5 = false; }
                 if (choice == -1) { sureWheel5 = false; }
             }
             if (sureWheel6 == qg)
             {
-                int choice = ConfirmChoice(iii, iii2);
+                int choice = ConfirmChoice(screenWidth, screenHeight);
                 if (choice == 1) { wheel6Lock = Purchase("Wheel6lock", 1000); sureWheel6 = false; }
                 if (choice == -1) { sureWheel6 = false; }
             }
@@ -2505,18 +2505,18 @@ public class GUIscript : MonoBehaviour
         // freeCash.
         if (freeCash == qg && play == qg)
         {
-            freeText.fontSize = iii / 40;
-            freeText2.fontSize = iii / 40;
+            freeText.fontSize = screenWidth / 40;
+            freeText2.fontSize = screenWidth / 40;
 
-            GUI.Box(new Rect(iii / 2 - iii / 1.5f * 0.5f, iii2 / 2 - iii2 / 2 * 0.5f, iii / 1.5f, iii2 / 2), "", styleEnough);
-            GUI.Box(new Rect(iii / 2 - iii / 1.6f * 0.5f, iii2 / 2 - iii2 / 3 * 0.5f, iii / 1.5f, iii2 / 2), "Like us on Facebook:", freeText);
-            GUI.Box(new Rect(iii / 2 - iii / 1.6f * 0.5f, iii2 / 2, iii / 1.5f, iii2 / 2), "Log in with Google+", freeText);
-            GUI.Box(new Rect(iii / 2 + iii / 4, iii2 / 2 - iii2 / 2.9f * 0.5f, iii / 25, iii2 / 16), "", styleMonah);
-            GUI.Box(new Rect(iii / 2 + iii / 4, iii2 / 2 - iii2 / 150, iii / 25, iii2 / 16), "", styleMonah);
-            GUI.Box(new Rect(iii / 2 + iii / 7, iii2 / 2 - iii2 / 3 * 0.5f, iii / 10, iii2 / 10), "" + fbText, freeText2);
-            GUI.Box(new Rect(iii / 2 + iii / 7, iii2 / 2, iii / 10, iii2 / 10), "" + ggText, freeText2);
+            GUI.Box(new Rect(screenWidth / 2 - screenWidth / 1.5f * 0.5f, screenHeight / 2 - screenHeight / 2 * 0.5f, screenWidth / 1.5f, screenHeight / 2), "", styleEnough);
+            GUI.Box(new Rect(screenWidth / 2 - screenWidth / 1.6f * 0.5f, screenHeight / 2 - screenHeight / 3 * 0.5f, screenWidth / 1.5f, screenHeight / 2), "Like us on Facebook:", freeText);
+            GUI.Box(new Rect(screenWidth / 2 - screenWidth / 1.6f * 0.5f, screenHeight / 2, screenWidth / 1.5f, screenHeight / 2), "Log in with Google+", freeText);
+            GUI.Box(new Rect(screenWidth / 2 + screenWidth / 4, screenHeight / 2 - screenHeight / 2.9f * 0.5f, screenWidth / 25, screenHeight / 16), "", styleMonah);
+            GUI.Box(new Rect(screenWidth / 2 + screenWidth / 4, screenHeight / 2 - screenHeight / 150, screenWidth / 25, screenHeight / 16), "", styleMonah);
+            GUI.Box(new Rect(screenWidth / 2 + screenWidth / 7, screenHeight / 2 - screenHeight / 3 * 0.5f, screenWidth / 10, screenHeight / 10), "" + fbText, freeText2);
+            GUI.Box(new Rect(screenWidth / 2 + screenWidth / 7, screenHeight / 2, screenWidth / 10, screenHeight / 10), "" + ggText, freeText2);
 
-            if (GUI.Button(new Rect(iii / 2.4f, iii2 / 2 - iii2 / 5.3f, iii / 7, iii2 / 10), "", styleFB))
+            if (GUI.Button(new Rect(screenWidth / 2.4f, screenHeight / 2 - screenHeight / 5.3f, screenWidth / 7, screenHeight / 10), "", styleFB))
             {
                 Application.OpenURL("https://www.facebook.com/pages/Norvatia/100000000000001");
                 freeCash = false;
@@ -2533,12 +2533,12 @@ public class GUIscript : MonoBehaviour
                 }
             }
 
-            if (GUI.Button(new Rect(iii / 1.35f, iii2 / 2 + iii2 / 5.5f, iii / 7, iii2 / 10), "close", freeText))
+            if (GUI.Button(new Rect(screenWidth / 1.35f, screenHeight / 2 + screenHeight / 5.5f, screenWidth / 7, screenHeight / 10), "close", freeText))
             {
                 freeCash = false;
             }
 
-            if (GUI.Button(new Rect(iii / 2.4f, iii2 / 2 - iii2 / 100, iii / 7, iii2 / 13), "", styleLogin))
+            if (GUI.Button(new Rect(screenWidth / 2.4f, screenHeight / 2 - screenHeight / 100, screenWidth / 7, screenHeight / 13), "", styleLogin))
             {
                 freeCash = false;
                 GPGSUnityPlugin.BeginUserInitiatedSignIn();
@@ -2573,7 +2573,7 @@ public class GUIscript : MonoBehaviour
 
 
 
-            if (GUI.Button(new Rect(iii / x - iii / 4, iii2 / x - iii2 / 3.5f, iii / 2, iii2 / 2), "", styleRC))
+            if (GUI.Button(new Rect(screenWidth / x - screenWidth / 4, screenHeight / x - screenHeight / 3.5f, screenWidth / 2, screenHeight / 2), "", styleRC))
             {
                 Application.OpenURL ("https://play.google.com/store/apps/details?id=com.pridarix.breakfast");
             }
@@ -2601,15 +2601,15 @@ public class GUIscript : MonoBehaviour
         // the store page and leaves the prompt up.
         if (ShowExtra == qg)
         {
-            GUI.Box(new Rect(iii / x - iii / x * 0.5f, iii2 / x - iii2 / 4, iii / x, iii2 / 3), "To be able to play this chapter \n you need to download extra \n content. \n \nDo you want to download it now?", styleNEW);
+            GUI.Box(new Rect(screenWidth / x - screenWidth / x * 0.5f, screenHeight / x - screenHeight / 4, screenWidth / x, screenHeight / 3), "To be able to play this chapter \n you need to download extra \n content. \n \nDo you want to download it now?", styleNEW);
 
-            if (GUI.Button(new Rect(iii / x - iii / 4.5f, iii2 / x, iii / 7, iii2 / 13), "No", styleEnough2))
+            if (GUI.Button(new Rect(screenWidth / x - screenWidth / 4.5f, screenHeight / x, screenWidth / 7, screenHeight / 13), "No", styleEnough2))
             {
                 ShowExtra = false;
             }
 
 
-            if (GUI.Button(new Rect(iii / x + iii / 4 * 0.5f - iii / 30, iii2 / x, iii / 7, iii2 / 13), "Yes", styleEnough2))
+            if (GUI.Button(new Rect(screenWidth / x + screenWidth / 4 * 0.5f - screenWidth / 30, screenHeight / x, screenWidth / 7, screenHeight / 13), "Yes", styleEnough2))
             {
                 Application.OpenURL("https://play.google.com/store/apps/details?id=com.norvatia.racegame");
             }
@@ -2624,20 +2624,20 @@ public class GUIscript : MonoBehaviour
         // same pass.
         if (loading == qg)
         {
-            GUI.Box(new Rect(0, 0, iii, iii2), "Loading..", StyleLoading);
+            GUI.Box(new Rect(0, 0, screenWidth, screenHeight), "Loading..", StyleLoading);
         }
 
 
 
         if (quit == qg)
         {
-            GUI.Box(new Rect(0, 0, iii, iii2), "Closing game..", StyleLoading);
+            GUI.Box(new Rect(0, 0, screenWidth, screenHeight), "Closing game..", StyleLoading);
         }
 
 
         if (openFB == qg)
         {
-            GUI.Box(new Rect(iii / 2 - iii / 1.5f * 0.5f, iii2 / x - iii2 / 10 * 0.5f, iii / 1.5f, iii2 / 10), "Opening Facebook..", styleEnough);
+            GUI.Box(new Rect(screenWidth / 2 - screenWidth / 1.5f * 0.5f, screenHeight / x - screenHeight / 10 * 0.5f, screenWidth / 1.5f, screenHeight / 10), "Opening Facebook..", styleEnough);
         }
 
 
@@ -2683,12 +2683,12 @@ public class GUIscript : MonoBehaviour
     /// is 0. The layout is a half-screen box centred on screen; at 1280x720 it is 640x360 at (320,
     /// 180).
     /// </summary>
-    private int ConfirmChoice(int iii, int iii2)
+    private int ConfirmChoice(int screenWidth, int screenHeight)
     {
-        GUI.Box(new Rect(iii / 2 - iii / 2 * 0.5f, iii2 / 2 - iii2 / 2 * 0.5f, iii / 2, iii2 / 2), "Are you sure?", styleEnough);
+        GUI.Box(new Rect(screenWidth / 2 - screenWidth / 2 * 0.5f, screenHeight / 2 - screenHeight / 2 * 0.5f, screenWidth / 2, screenHeight / 2), "Are you sure?", styleEnough);
 
-        bool yes = GUI.Button(new Rect(iii / 2 - iii / 4.6f, iii2 / 2 + iii2 / 6, iii / 7, iii2 / 13), "Yes", styleEnough2);
-        bool no = GUI.Button(new Rect(iii / 2 + iii / 4 * 0.5f - iii / 20, iii2 / 2 + iii2 / 6, iii / 7, iii2 / 13), "No", styleEnough2);
+        bool yes = GUI.Button(new Rect(screenWidth / 2 - screenWidth / 4.6f, screenHeight / 2 + screenHeight / 6, screenWidth / 7, screenHeight / 13), "Yes", styleEnough2);
+        bool no = GUI.Button(new Rect(screenWidth / 2 + screenWidth / 4 * 0.5f - screenWidth / 20, screenHeight / 2 + screenHeight / 6, screenWidth / 7, screenHeight / 13), "No", styleEnough2);
 
         if (yes)
         {
