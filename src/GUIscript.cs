@@ -303,7 +303,6 @@ public class GUIscript : MonoBehaviour
         
 
         
-        bool ono = true;
 
 
 
@@ -374,7 +373,7 @@ public class GUIscript : MonoBehaviour
 
         // If the tagged object's TunecarDing reports play, the menu skips straight to the garage:
         // the camera is switched, start is set and the IAP view is hidden.
-        if (go.GetComponent<TunecarDing>().play == ono)
+        if (go.GetComponent<TunecarDing>().play == true)
         {
             camera2.GetComponent<CameraMain2>().play = true;
             start = true;
@@ -1356,7 +1355,6 @@ public class GUIscript : MonoBehaviour
         }
 
 
-        int ono = 1;
         bool qg = true;
         bool qn = false;
 
@@ -1444,7 +1442,7 @@ public class GUIscript : MonoBehaviour
             // prompt is currently showing.
             if (pause == qg)
             {
-                Time.timeScale = ono;
+                Time.timeScale = 1;
             }
 
             // The 0.2-second window swallows the same Escape press that just left the garage. The
@@ -2566,10 +2564,9 @@ public class GUIscript : MonoBehaviour
             // While playNew is set, the lucht transform is moved to y = -1000. Otherwise it is put
             // back at 126.1041. Both heights are written on every GUI pass, so the last branch
             // that runs wins.
-            float so = -1000;
 
 
-            SetHeight(lucht, so);
+            SetHeight(lucht, -1000);
 
 
 
@@ -2585,9 +2582,8 @@ public class GUIscript : MonoBehaviour
 
             
 
-            float newS = 126.1041f;
 			
-            SetHeight(lucht, newS);
+            SetHeight(lucht, 126.1041f);
 
         }
 
