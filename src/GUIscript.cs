@@ -1446,7 +1446,7 @@ public class GUIscript : MonoBehaviour
             }
 
             // The 0.2-second window swallows the same Escape press that just left the garage. The
-            // block at 1336 runs earlier in this Update, sets play and start to false and stamps
+            // garage-exit block runs earlier in this Update, sets play and start to false and stamps
             // returnTime, so this block now matches too. Time.time - returnTime is 0 here, so the
             // quit prompt does not open on that press.
             if (!(Time.time - returnTime <= 0.2f))
