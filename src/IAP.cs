@@ -24,14 +24,14 @@ public class IAP : MonoBehaviour
         bool qg = true;
         bool qn = false;
 
-        int iii = Screen.width;
-        int iii2 = Screen.height;
+        int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
 
         // The button sits top right, clear of the main menu's controls. Only a paid answer is kept,
         // under "noAds", so ads stay off from the next load.
         if (show == qg && NOA == qn)
         {
-            if (GUI.Button(new Rect(iii - iii / 5, iii2 / 50, iii / 6, iii2 / 10), "Remove ads", styleNoAds))
+            if (GUI.Button(new Rect(screenWidth - screenWidth / 5, screenHeight / 50, screenWidth / 6, screenHeight / 10), "Remove ads", styleNoAds))
             {
                 if (AppStore.Buy("noads") == qg)
                 {
